@@ -668,7 +668,7 @@ public class MenuControl : MonoBehaviour {
 			if (PlayerPrefs.GetInt ("market3") == 1) {
 				al.SetActive (false);
 				sec.SetActive (true);
-				bike2.text = string.Empty;
+				bike3.text = string.Empty;
 
 
 			} else {
@@ -685,7 +685,7 @@ public class MenuControl : MonoBehaviour {
 			if (PlayerPrefs.GetInt ("market4") == 1) {
 				al.SetActive (false);
 				sec.SetActive (true);
-				bike2.text = string.Empty;
+				bike4.text = string.Empty;
 
 
 			} else {

@@ -66,6 +66,7 @@ public class RMCRealisticMotorcycleController : MonoBehaviour
     private float defsteerAngle;
     private float RotationValue1 = 0.0f;
     private float RotationValue2 = 0.0f;
+    private float RotationValue3 = 0.0f;
     [HideInInspector]
     public bool brakingNow = false;
     [HideInInspector]
@@ -793,7 +794,7 @@ public class RMCRealisticMotorcycleController : MonoBehaviour
         // rpm times 6 gives degrees per second, since one revolution is 360 degrees per 60
         // seconds.
         this.RotationValue1 += this.FrontWheelCollider.rpm * 6 * Time.deltaTime;
-        this.FrontWheelTransform.transform.rotation = this.FrontWheelCollider.transform.rotation * Quaternion.Euler(this.RotationValue1, this.FrontWheelCollider.steerAngle, this.FrontWheelCollider.transform.rotation.z);
+        this.FrontWheelTransform.transform.rotation = this.FrontWheelCollider.transform.rotation * Quaternion.Euler(this.RotationValue1, this.FrontWheelCollider.steerAngle, 0f);
 		
         Vector3 tempPos1 = this.RearWheelCollider.transform.TransformPoint(RearWheelCollider.center);
         RearWheelCollider.GetGroundHit(out GroundHit);
@@ -814,21 +815,22 @@ public class RMCRealisticMotorcycleController : MonoBehaviour
         }
         
         RotationValue2 += RearWheelCollider.rpm * 6 * Time.deltaTime;
-        RearWheelTransform.transform.rotation = RearWheelCollider.transform.rotation * Quaternion.Euler(RotationValue2, RearWheelCollider.steerAngle, RearWheelCollider.transform.rotation.z);
+        RearWheelTransform.transform.rotation = RearWheelCollider.transform.rotation * Quaternion.Euler(RotationValue2, RearWheelCollider.steerAngle, 0f);
         if (this.SteeringHandlebar)
         {
-            this.SteeringHandlebar.transform.rotation = this.FrontWheelCollider.transform.rotation * Quaternion.Euler(0f, this.FrontWheelCollider.steerAngle, this.FrontWheelCollider.transform.rotation.z);
+            this.SteeringHandlebar.transform.rotation = this.FrontWheelCollider.transform.rotation * Quaternion.Euler(0f, this.FrontWheelCollider.steerAngle, 0f);
         }
         if (this.pedal)
         {
 
-            pedal.transform.rotation = Quaternion.Euler(base.transform.rotation.x + Speed * 50, base.transform.rotation.y, base.transform.rotation.z);
+            RotationValue3 += Speed * 50 * Time.deltaTime;
+            pedal.transform.rotation = base.transform.rotation * Quaternion.Euler(RotationValue3, 0, 0);
             pedal.transform.Rotate(Speed, 0, 0);
         }
         if (this.Fender)
         {
 
-			this.Fender.rotation = this.FrontWheelCollider.transform.rotation * Quaternion.Euler(0f, this.FrontWheelCollider.steerAngle, this.FrontWheelCollider.transform.rotation.z);
+			this.Fender.rotation = this.FrontWheelCollider.transform.rotation * Quaternion.Euler(0f, this.FrontWheelCollider.steerAngle, 0f);
 
         }
     }
@@ -980,8 +982,10 @@ public class RMCRealisticMotorcycleController : MonoBehaviour
 		}
 		if (other.gameObject.tag == "Finish") {
 			gecilenpointSayisi = gecilenpointSayisi + 1;
-			// Each Finish trigger counts once per entry; the run is won when the count reaches
-			// pointSayisi, otherwise the passed checkpoint is hidden from the minimap.
+			other.gameObject.tag = "Untagged";
+			// Each Finish trigger counts once, as its tag is cleared on the first entry; the run is
+			// won when the count reaches pointSayisi, otherwise the passed checkpoint is hidden from
+			// the minimap.
 			if(gecilenpointSayisi == pointSayisi){
 				oyunaktif = false;
 				kazandi = true;

@@ -82,6 +82,7 @@ public class TopSceneManager : MonoBehaviour {
 
         // Eight more Show calls bring this back to zero.
         countDown = 8;
+        CancelInvoke("Show");
         InvokeRepeating("Show", 1, 1);
        
     }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Needs an Animator on this GameObject and LefthandTarget assigned.
+/// Needs an Animator with IK Pass on its layer on this GameObject, and LefthandTarget assigned.
 /// </summary>
 public class handcontroller : MonoBehaviour
 {
@@ -14,9 +14,11 @@ public class handcontroller : MonoBehaviour
 
     }
 
-    void Update()
+    void OnAnimatorIK(int layerIndex)
     {
-        // Position and rotation both copied from the target every frame.
+        // Position and rotation both copied from the target every frame, at full weight.
+        anim.SetIKPositionWeight(AvatarIKGoal.LeftHand, 1);
+        anim.SetIKRotationWeight(AvatarIKGoal.LeftHand, 1);
         anim.SetIKPosition(AvatarIKGoal.LeftHand, LefthandTarget.position);
         anim.SetIKRotation(AvatarIKGoal.LeftHand, LefthandTarget.rotation);
     }

@@ -255,10 +255,23 @@ public class MenuTests : GameTest
         Assert.Equal(new Vector3(0f, 0f, 0f), first[0].transform.localScale);
         Assert.Equal(-5000f, first[0].transform.position.y);
         Assert.Equal(9, AllClones());
-        for (int i = 0; i < 15 * 60 && AllClones() == 9; i++)
+        for (int i = 0; i < 18 * 60 && AllClones() == 9; i++)
         {
             Play(Frame);
         }
         Assert.Equal(18, AllClones());
+
+        // Only Kapat's own repeating Show runs: each batch comes at least eight seconds after the last.
+        float last = Time.time;
+        for (int batch = 3; batch <= 10; batch++)
+        {
+            for (int i = 0; i < 400 && AllClones() < 9 * batch; i++)
+            {
+                Application.Step(0.05f);
+            }
+            Assert.Equal(9 * batch, AllClones());
+            Assert.True(Time.time - last > 7.9f);
+            last = Time.time;
+        }
     }
 }

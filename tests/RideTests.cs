@@ -279,5 +279,7 @@ public class RideTests : GameTest
         Assert.NotEqual(straight, hand.LefthandTarget.position);
         Assert.Equal(hand.LefthandTarget.position, anim.GetIKPosition(AvatarIKGoal.LeftHand));
         Assert.Equal(hand.LefthandTarget.rotation, anim.GetIKRotation(AvatarIKGoal.LeftHand));
+        Assert.Equal(1f, anim.GetIKPositionWeight(AvatarIKGoal.LeftHand));
+        Assert.Equal(1f, anim.GetIKRotationWeight(AvatarIKGoal.LeftHand));
     }
 }

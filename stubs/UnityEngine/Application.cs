@@ -125,9 +125,19 @@ namespace UnityEngine
                     }
                 }
             }
+            foreach (MonoBehaviour behaviour in behaviours)
+            {
+                var animator = behaviour.GetComponent<Animator>();
+                if (animator != null && animator.enabled && behaviour.started && Running(behaviour))
+                {
+                    animator.ikPass = true;
+                    behaviour.Call("OnAnimatorIK", 0);
+                    animator.ikPass = false;
+                }
+            }
             foreach (Invocation invocation in invokes.ToArray())
             {
-                while (invocation.due <= Time.time && !invocation.owner.gameObject.destroyed)
+                while (invocation.due <= Time.time && !invocation.owner.gameObject.destroyed && invokes.Contains(invocation))
                 {
                     if (invocation.owner.Has(invocation.method))
                     {

@@ -129,12 +129,18 @@ namespace UnityEngine
         RightHand
     }
 
-    /// <summary>Keeps its parameters and IK goals; plays nothing.</summary>
+    /// <summary>
+    /// Keeps its parameters and IK goals with their weights; plays nothing. As in Unity, IK goals
+    /// and weights take effect only when set in OnAnimatorIK, the IK pass after Update.
+    /// </summary>
     public class Animator : Behaviour
     {
         Dictionary<string, bool> bools = new Dictionary<string, bool>();
         Dictionary<AvatarIKGoal, Vector3> ikPositions = new Dictionary<AvatarIKGoal, Vector3>();
         Dictionary<AvatarIKGoal, Quaternion> ikRotations = new Dictionary<AvatarIKGoal, Quaternion>();
+        Dictionary<AvatarIKGoal, float> ikPositionWeights = new Dictionary<AvatarIKGoal, float>();
+        Dictionary<AvatarIKGoal, float> ikRotationWeights = new Dictionary<AvatarIKGoal, float>();
+        internal bool ikPass;
 
         public void SetBool(string name, bool value)
         {
@@ -148,12 +154,41 @@ namespace UnityEngine
 
         public void SetIKPosition(AvatarIKGoal goal, Vector3 goalPosition)
         {
-            ikPositions[goal] = goalPosition;
+            Set(ikPositions, goal, goalPosition);
         }
 
         public void SetIKRotation(AvatarIKGoal goal, Quaternion goalRotation)
         {
-            ikRotations[goal] = goalRotation;
+            Set(ikRotations, goal, goalRotation);
+        }
+
+        public void SetIKPositionWeight(AvatarIKGoal goal, float value)
+        {
+            Set(ikPositionWeights, goal, value);
+        }
+
+        public void SetIKRotationWeight(AvatarIKGoal goal, float value)
+        {
+            Set(ikRotationWeights, goal, value);
+        }
+
+        /// <summary>Outside the IK pass the value is ignored.</summary>
+        void Set<T>(Dictionary<AvatarIKGoal, T> goals, AvatarIKGoal goal, T value)
+        {
+            if (ikPass)
+            {
+                goals[goal] = value;
+            }
+        }
+
+        public float GetIKPositionWeight(AvatarIKGoal goal)
+        {
+            return ikPositionWeights.TryGetValue(goal, out float value) ? value : 0f;
+        }
+
+        public float GetIKRotationWeight(AvatarIKGoal goal)
+        {
+            return ikRotationWeights.TryGetValue(goal, out float value) ? value : 0f;
         }
 
         public Vector3 GetIKPosition(AvatarIKGoal goal)
