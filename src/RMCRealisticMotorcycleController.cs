@@ -435,15 +435,14 @@ public class RMCRealisticMotorcycleController : MonoBehaviour
             bisikletsec.instance.gittigikm=((int)this.metre / 3000);
             bisikletsec.instance.gittigizaman=((int)this.zaman);
 
-			// temp is never negative because metre only grows from zero, so this check always
+			// gittigikm is never negative because metre only grows from zero, so this check always
 			// passes.
-			int temp =  ((int)this.metre / 3000);
-            if ( temp >= 0) {
-			// temp2 is the time allowance minus elapsed time: 2 units (6000 metre) allow 200
+            if ( gittigikm >= 0) {
+			// kalanzaman is the time allowance minus elapsed time: 2 units (6000 metre) allow 200
 			// seconds, so finishing in 150 gives 50 and sets para, while 250 gives -50 and leaves
 			// it unset.
-			int temp2 = temp*100 - (int)this.zaman;
-                if (temp2 >= 0) {
+			int kalanzaman = gittigikm*100 - (int)this.zaman;
+                if (kalanzaman >= 0) {
                     if (Levelad == "1") {
                         bisikletsec.instance.para=(100);
                     }
@@ -536,14 +535,13 @@ public class RMCRealisticMotorcycleController : MonoBehaviour
 				bisikletsec.instance.gittigikm=((int)this.metre / 3000);
 				bisikletsec.instance.gittigizaman=((int)this.zaman);
 
-				int temp =  ((int)this.metre / 3000);
+				int gittigikm =  ((int)this.metre / 3000);
 				// Loss payout needs more than 2 units, i.e. at least 9000 metre; 9000 metre in 80
 				// seconds pays 3*30-80 = 10 coins.
-				if ( temp > 2) {
-					int temp2 = temp*30 - (int)this.zaman;
-					if (temp2 >= 0) {
-						int newMoney=PlayerPrefs.GetInt("para")+temp2;
-						PlayerPrefs.SetInt("para",newMoney);
+				if ( gittigikm > 2) {
+					int kazanc = gittigikm*30 - (int)this.zaman;
+					if (kazanc >= 0) {
+						PlayerPrefs.SetInt("para",PlayerPrefs.GetInt("para")+kazanc);
 						
 					}
 					else {
