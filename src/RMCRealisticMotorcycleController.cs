@@ -74,7 +74,7 @@ public class RMCRealisticMotorcycleController : MonoBehaviour
     [HideInInspector]
     public bool crashed = false;
     private bool reversing = false;
-    bool ok;
+    bool pedalbasili;
     private AudioSource engineStartAudio;
     public AudioClip engineStartClip;
     private AudioSource engineAudio;
@@ -290,7 +290,7 @@ public class RMCRealisticMotorcycleController : MonoBehaviour
     // Initialize Smoke Particles if tires are slip
     public void SmokeInit()
     {
-        string tempName = WheelSlipPrefab.name + "(Clone)";
+        string cloneName = WheelSlipPrefab.name + "(Clone)";
         for (int i = 0; i < 2; i++)
         {
             Instantiate(WheelSlipPrefab, transform.position, transform.rotation);
@@ -299,7 +299,7 @@ public class RMCRealisticMotorcycleController : MonoBehaviour
         // expected, and any other object of that name would also be added.
         foreach (GameObject smoke in FindObjectsOfType(typeof(GameObject)))
         {
-            if (smoke.name == tempName)
+            if (smoke.name == cloneName)
             {
                 WheelParticles.Add(smoke);
             }
@@ -618,13 +618,13 @@ public class RMCRealisticMotorcycleController : MonoBehaviour
         {
 
             ses.GetComponent<pedalkontrol>().pedalda();
-            ok = true;
+            pedalbasili = true;
         }
 
         if (ControlFreak2.CF2Input.GetKeyUp(KeyCode.W))
         {
            ses.GetComponent<pedalkontrol>().pedalsizgidiyor();
-            ok = false;
+            pedalbasili = false;
         }
 
 
@@ -633,7 +633,7 @@ public class RMCRealisticMotorcycleController : MonoBehaviour
 
         // Speed is truncated to int, so anything under 1 km/h counts as stopped when the pedal key
         // is not held.
-        if ((int)Speed <= 0 && ok == false)
+        if ((int)Speed <= 0 && pedalbasili == false)
         {
 
             ses.GetComponent<pedalkontrol>().duruyor();
@@ -710,7 +710,7 @@ public class RMCRealisticMotorcycleController : MonoBehaviour
 	
 			// RPM is summed wheel rpm scaled by gearShiftRate plus idle, divided by gear number;
 			// with wheels at 200+200 rpm, rate 10 and gear 0 that is 5000, and 2500 in gear 1.
-			this.EngineRPM = Mathf.Clamp ((Mathf.Abs (this.FrontWheelCollider.rpm + this.RearWheelCollider.rpm) * this.gearShiftRate + this.MinEngineRPM) / (float)(this.currentGear + 1), this.MinEngineRPM, this.MaxEngineRPM);
+			this.EngineRPM = Mathf.Clamp ((Mathf.Abs (this.FrontWheelCollider.rpm + this.RearWheelCollider.rpm) * this.gearShiftRate + this.MinEngineRPM) / (this.currentGear + 1), this.MinEngineRPM, this.MaxEngineRPM);
 
 			if (Speed > maxSpeed) {
 				this.RearWheelCollider.motorTorque = 0;
@@ -794,9 +794,9 @@ public class RMCRealisticMotorcycleController : MonoBehaviour
         this.RotationValue1 += this.FrontWheelCollider.rpm * 6 * Time.deltaTime;
         this.FrontWheelTransform.transform.rotation = this.FrontWheelCollider.transform.rotation * Quaternion.Euler(this.RotationValue1, this.FrontWheelCollider.steerAngle, 0f);
 		
-        Vector3 tempPos1 = this.RearWheelCollider.transform.TransformPoint(RearWheelCollider.center);
+        Vector3 rearOrigin = this.RearWheelCollider.transform.TransformPoint(RearWheelCollider.center);
         RearWheelCollider.GetGroundHit(out GroundHit);
-        if (Physics.Raycast(tempPos1, -RearWheelCollider.transform.up, out wheelHit, (RearWheelCollider.suspensionDistance + RearWheelCollider.radius) * base.transform.localScale.y))
+        if (Physics.Raycast(rearOrigin, -RearWheelCollider.transform.up, out wheelHit, (RearWheelCollider.suspensionDistance + RearWheelCollider.radius) * base.transform.localScale.y))
         {
             if (wheelHit.transform.gameObject.layer != LayerMask.NameToLayer("Bike"))
             {
@@ -809,7 +809,7 @@ public class RMCRealisticMotorcycleController : MonoBehaviour
         }
         else
         {
-            RearWheelTransform.transform.position = tempPos1 - RearWheelCollider.transform.up * RearWheelCollider.suspensionDistance * base.transform.localScale.y;
+            RearWheelTransform.transform.position = rearOrigin - RearWheelCollider.transform.up * RearWheelCollider.suspensionDistance * base.transform.localScale.y;
         }
         
         RotationValue2 += RearWheelCollider.rpm * 6 * Time.deltaTime;
